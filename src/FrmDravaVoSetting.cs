@@ -1,0 +1,204 @@
+using Obsalin;
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public partial class FrmDravaVoSetting : UIEditForm
+    {
+        private AppSession Session;
+        private bool SdhInit;
+        private IContainer components;
+        private UITabControl Tab1;
+        private TabPage TabOptions;
+        private TabPage TabFilters;
+        private UITextBox FilterUrls;
+        private UILabel LblFilterUrls;
+        private UILabel LblSecond1;
+        private UITextBox IntervalListMin;
+        private UILabel LblIntervalList;
+        private UILabel uiLabel11;
+        private UITextBox IntervalListMax;
+        private UILabel uiLabel7;
+        private UITextBox IntervalNextPageMax;
+        private UILabel LblSecond2;
+        private UITextBox IntervalNextPageMin;
+        private UILabel LblIntervalNextPage;
+        private UILabel uiLabel1;
+        private UITextBox IntervalDetailMax;
+        private UILabel LblSecond3;
+        private UITextBox IntervalDetailMin;
+        private UILabel LblIntervalDetail;
+        private UISymbolButton BtnReset;
+        private UITextBox Password;
+        private UILabel LblPassword;
+        private UITextBox Username;
+        private UILabel LblUsername;
+        private UILabel LblLogin;
+        private UILabel LblInterval;
+        private UILabel LblOptions;
+        private UICheckBox IsSaveOnlyHasPhone;
+        private UILabel FilterPhoneInitialInfo;
+        private UITextBox FilterPhoneInitial;
+        private UILabel LblPhoneFormat;
+        private UILabel LblFilterPhoneInitial;
+        private UIComboBox PhoneFormat;
+
+        public FrmDravaVoSetting(AppSession session)
+        {
+            SdhInit = false;
+            components = null;
+            InitializeComponent();
+            LblLogin.Enabled = false;
+            LblPassword.Enabled = false;
+            LblUsername.Enabled = false;
+            Password.Enabled = false;
+            Username.Enabled = false;
+            Session = session;
+            TabOptions.BackColor = BackColor;
+            TabFilters.BackColor = BackColor;
+            App.TranslateForms.Add(this);
+            TranslateForm();
+        }
+
+        private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.PhoneFormat = PhoneFormat.Text;
+            if (SdhInit) SetFilterPhoneInitial();
+        }
+
+        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        {
+            SetCfg(Session.Cfg);
+            SdhInit = true;
+            SetFilterPhoneInitial();
+        }
+
+        private void BtnReset_Click(object sender, EventArgs e)
+        {
+            var cfg = new AppSettings();
+            SetCfg(cfg);
+        }
+
+        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+        }
+
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            int step = 0;
+            try
+            {
+                step = 1;
+                Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                step = 2;
+                if (IntervalListMin.Text == "0") IntervalListMin.Text = "2";
+                if (IntervalListMax.Text == "0") IntervalListMax.Text = "3";
+                if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "5";
+                if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "10";
+                if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "5";
+                if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "7";
+                if (StringHelper.Right(FilterUrls.Text, 1) == ",") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+                step = 3;
+                Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+                Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
+                Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
+                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+                Session.Cfg.FilterUrls = FilterUrls.Text;
+                Session.LastUpdate = DateTime.Now;
+            }
+            catch (Exception error)
+            {
+                App.Debug("" + step + ": " + error.Message, "MENU");
+            }
+        }
+
+        private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit) SetFilterPhoneInitial();
+        }
+
+        public void SetCfg(AppSettings cfg)
+        {
+            FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+            PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+            IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+            IntervalListMin.Text = cfg.IntervalListMin.ToString();
+            IntervalListMax.Text = cfg.IntervalListMax.ToString();
+            IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+            IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+            IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+            IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+            FilterUrls.Text = cfg.FilterUrls;
+        }
+
+        public void TranslateForm()
+        {
+            var ct = BaseConfig<CT>.Current;
+            Text = ct.Options;
+            TabOptions.Text = ct.Options;
+            TabFilters.Text = ct.Filters;
+            LblLogin.Text = ct.Login;
+            LblUsername.Text = ct.Username;
+            LblPassword.Text = ct.Password;
+            LblOptions.Text = ct.Options;
+            IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
+            LblInterval.Text = ct.Interval;
+            LblIntervalList.Text = ct.GetDetail;
+            LblIntervalNextPage.Text = ct.NextPage;
+            LblIntervalDetail.Text = ct.GetDetail;
+            LblSecond1.Text = ct.Seconds;
+            LblSecond2.Text = ct.Seconds;
+            LblSecond3.Text = ct.Seconds;
+            LblFilterUrls.Text = ct.FilterBlockedUrls;
+            BtnReset.Text = ct.ResetDefault;
+        }
+
+        public void SetFilterPhoneInitial()
+        {
+            var phone = "";
+            try
+            {
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("-", "");
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                {
+                    var pattern = StringHelper.GetBetween(PhoneFormat.Text, "*", "#");
+                    if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                    {
+                        var listStr = FilterPhoneInitial.Text.Split("|", StringSplitOptions.None);
+                        List<string> list = new List<string>();
+                        foreach (string item in listStr)
+                        {
+                            list.Add(pattern + item + "*");
+                        }
+                        phone = string.Join("|", list);
+                    }
+                }
+            }
+            catch (Exception error)
+            {
+                App.Debug("" + error.Message, "SDHC8526");
+            }
+            FilterPhoneInitialInfo.Text = phone + " " + BaseConfig<CT>.Current.PhoneInitial;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
