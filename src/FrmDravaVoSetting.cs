@@ -175,7 +175,7 @@ namespace Obsalin
                     var pattern = StringHelper.GetBetween(PhoneFormat.Text, "*", "#");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var listStr = FilterPhoneInitial.Text.Split("|", StringSplitOptions.None);
+                        var listStr = FilterPhoneInitial.Text.Split(new[] { "|" }, StringSplitOptions.None);
                         List<string> list = new List<string>();
                         foreach (string item in listStr)
                         {

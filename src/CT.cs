@@ -1,0 +1,36 @@
+/*
+ * The texts of the current language, read from CT.xml beside the program when it is there; the
+ * English defaults stand otherwise.
+ */
+using Sunny.UI;
+
+namespace Obsalin;
+
+public class CT : BaseConfig<CT>
+{
+    public string Options { get; set; } = "Options";
+
+    public string Filters { get; set; } = "Filters";
+
+    public string Login { get; set; } = "Login";
+
+    public string Username { get; set; } = "Username";
+
+    public string Password { get; set; } = "Password";
+
+    public string IsSaveOnlyHasPhone { get; set; } = "Save only leads that have a phone";
+
+    public string Interval { get; set; } = "Interval";
+
+    public string GetDetail { get; set; } = "Get detail";
+
+    public string NextPage { get; set; } = "Next page";
+
+    public string Seconds { get; set; } = "seconds";
+
+    public string FilterBlockedUrls { get; set; } = "Blocked URLs";
+
+    public string ResetDefault { get; set; } = "Reset to default";
+
+    public string PhoneInitial { get; set; } = "phone initial";
+}

@@ -1,0 +1,8 @@
+/*
+ * A lead as AppSession holds it; no member of it is used yet.
+ */
+namespace Obsalin.Shared;
+
+public class Lead
+{
+}
