@@ -24,6 +24,8 @@ public class CT : BaseConfig<CT>
 
     public string GetDetail { get; set; } = "Get detail";
 
+    public string GetList { get; set; } = "Get list";
+
     public string NextPage { get; set; } = "Next page";
 
     public string Seconds { get; set; } = "seconds";

@@ -74,7 +74,7 @@ public class FrmDravaVoSettingTests : IDisposable
     }
 
     [Fact]
-    public void OkWithANonNumberLogsStepThreeAndKeepsTheLaterFields()
+    public void OkWithANonNumberLogsStepThreeShowsTheErrorAndStoresNoInterval()
     {
         Set("IntervalListMax", "9");
         Set("IntervalNextPageMin", "x");
@@ -82,10 +82,18 @@ public class FrmDravaVoSettingTests : IDisposable
         var output = new StringWriter();
         var console = Console.Out;
         Console.SetOut(output);
+        string shown = null;
+        var timer = new Timer { Interval = 200, Enabled = true };
+        timer.Tick += (sender, e) =>
+        {
+            for (var i = Application.OpenForms.Count - 1; i >= 0; i--)
+                if (Application.OpenForms[i] != form) { shown = Application.OpenForms[i].Text; Application.OpenForms[i].Close(); }
+        };
         try { Get<UISymbolButton>("btnOK").PerformClick(); }
-        finally { Console.SetOut(console); }
+        finally { Console.SetOut(console); timer.Dispose(); }
         Assert.StartsWith("[MENU] 3: ", output.ToString());
-        Assert.Equal((9, 5, "a.com"), (session.Cfg.IntervalListMax, session.Cfg.IntervalNextPageMin, session.Cfg.FilterUrls));
+        Assert.Equal(form.Text, shown);
+        Assert.Equal((DialogResult.None, 3, 5, "a.com"), (form.DialogResult, session.Cfg.IntervalListMax, session.Cfg.IntervalNextPageMin, session.Cfg.FilterUrls));
     }
 
     [Fact]
