@@ -39,9 +39,9 @@ partial class FrmDravaVoSetting
             max = Put(TabOptions, new UITextBox(), 205, y, 50);
             second = Put(TabOptions, new UILabel(), 265, y, 100);
         }
-        Row(186, out LblIntervalList, out IntervalListMin, out uiLabel11, out IntervalListMax, out LblSecond1);
-        Row(214, out LblIntervalNextPage, out IntervalNextPageMin, out uiLabel7, out IntervalNextPageMax, out LblSecond2);
-        Row(242, out LblIntervalDetail, out IntervalDetailMin, out uiLabel1, out IntervalDetailMax, out LblSecond3);
+        Row(186, out LblIntervalList, out IntervalListMin, out LblDash1, out IntervalListMax, out LblSecond1);
+        Row(214, out LblIntervalNextPage, out IntervalNextPageMin, out LblDash2, out IntervalNextPageMax, out LblSecond2);
+        Row(242, out LblIntervalDetail, out IntervalDetailMin, out LblDash3, out IntervalDetailMax, out LblSecond3);
         BtnReset = Put(TabOptions, new UISymbolButton(), 20, 280, 150);
         LblFilterUrls = Put(TabFilters, new UILabel(), 10, 10, 400);
         FilterUrls = Put(TabFilters, new UITextBox(), 10, 36, 420);
@@ -54,7 +54,7 @@ partial class FrmDravaVoSetting
         Controls.Add(Tab1);
         Tab1.BringToFront();
         ClientSize = new Size(460, 380);
-        Load += FrmInstagramSetting_Load;
+        Load += FrmDravaVoSetting_Load;
         PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
         FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
         IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
