@@ -1,4 +1,3 @@
-using Obsalin;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,7 @@ namespace Obsalin
     {
         private AppSession Session;
         private bool SdhInit;
-        private IContainer components;
+        private IContainer components = null;
         private UITabControl Tab1;
         private TabPage TabOptions;
         private TabPage TabFilters;
@@ -49,8 +48,6 @@ namespace Obsalin
 
         public FrmDravaVoSetting(AppSession session)
         {
-            SdhInit = false;
-            components = null;
             InitializeComponent();
             LblLogin.Enabled = false;
             LblPassword.Enabled = false;
@@ -120,7 +117,7 @@ namespace Obsalin
             }
             catch (Exception error)
             {
-                App.Debug("" + step + ": " + error.Message, "MENU");
+                App.Debug(step + ": " + error.Message, "MENU");
                 DialogResult = DialogResult.None;
                 MessageBox.Show(this, error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -191,7 +188,7 @@ namespace Obsalin
             }
             catch (Exception error)
             {
-                App.Debug("" + error.Message, "SDHC8526");
+                App.Debug(error.Message, "SDHC8526");
             }
             FilterPhoneInitialInfo.Text = phone + " " + BaseConfig<CT>.Current.PhoneInitial;
         }
